@@ -1568,7 +1568,7 @@ namespace GatherPanda
             }
             else
             {
-                string s = clalist.SelectedValue.ToString();
+                string s = Convert.ToString(clalist.SelectedValue);
                 if (k == 1) return s;
                 return clalist.Text;
             }
@@ -2590,7 +2590,7 @@ namespace GatherPanda
             }
             // Only the selected table's columns are added, and entries from earlier lookups are
             // not cleared.
-            string s = acctblist.SelectedItems[acctblist.SelectedIndex].ToString();
+            string s = acctblist.SelectedItem.ToString();
             try
             {
                 DAC dac = new DAC(localurl.Text);
@@ -2996,7 +2996,7 @@ namespace GatherPanda
 
         private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string sfile = Application.StartupPath + "\\appdb\\ggx_faq.htm";
+            string sfile = Application.StartupPath + "\\AppDb\\ggx_faq.htm";
             try
             {
                 if (!System.IO.File.Exists(sfile))
