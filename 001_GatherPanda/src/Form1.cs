@@ -770,9 +770,10 @@ namespace GatherPanda
         {
             DAC dac = new DAC();
             string sql = "select scid,cname from ClassTb order by scid desc";
-            clalist.DataSource = dac.getDs(sql);
-            clalist.DisplayMember = "Table.cname";
-            clalist.ValueMember = "Table.scid";
+            // Bound to the table itself: Mono's list controls do not resolve "Table.cname" on a DataSet.
+            clalist.DataSource = dac.getDs(sql).Tables[0];
+            clalist.DisplayMember = "cname";
+            clalist.ValueMember = "scid";
         }
         private void RunOnce()
         {
@@ -1679,9 +1680,9 @@ namespace GatherPanda
             nRow["cname"] = "全部分类"; nRow["scid"] = "0";
             cbx_ds.Tables[0].Rows.InsertAt(nRow, 0);
             //绑定数据
-            this.cbx4.DataSource = cbx_ds;
-            this.cbx4.DisplayMember = "Table.cname";
-            this.cbx4.ValueMember = "Table.scid";
+            this.cbx4.DataSource = cbx_ds.Tables[0];
+            this.cbx4.DisplayMember = "cname";
+            this.cbx4.ValueMember = "scid";
         }
         #endregion
 

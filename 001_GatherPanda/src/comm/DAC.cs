@@ -74,7 +74,7 @@ namespace GatherPanda.comm
         }
 
         /// <summary>Runs a statement and gives the rows affected.</summary>
-        public int ExecuteSql(string sql)
+        public new int ExecuteSql(string sql)
         {
             using (OleDbConnection cn = GetConn())
             {
