@@ -194,7 +194,7 @@ namespace GatherPanda
             }
                 if (n >= 0)
                 {
-                    overurlist.Add(obj.Url.ToLower());
+                    lock (overurlist) overurlist.Add(obj.Url.ToLower());
                 }
                 // The batch ends when every generated list page has finished, or as soon as any
                 // page reports the 50000-link cap (-8). Either way all the shared lists and retry

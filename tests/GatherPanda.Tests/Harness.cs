@@ -25,7 +25,7 @@ namespace GatherPanda.Tests
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         private static readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
 
-        /// <summary>Texts of the message boxes closed since the last Reset.</summary>
+        /// <summary>Texts of the message boxes closed since the last form was made.</summary>
         public static readonly List<string> Messages = new List<string>();
         /// <summary>The answer given to message boxes.</summary>
         public static DialogResult Answer = DialogResult.OK;
@@ -34,12 +34,20 @@ namespace GatherPanda.Tests
 
         static Harness()
         {
+            // Mono keeps a connection for every response the program leaves open; allow more than two.
+            ServicePointManager.DefaultConnectionLimit = 50;
             Thread ui = new Thread(() =>
             {
                 closer.Interval = 50;
                 closer.Tick += (s, e) => CloseDialogs();
                 closer.Start();
-                foreach (Action a in work.GetConsumingEnumerable()) a();
+                // Messages are pumped between tests too, so calls that pool threads left behind end.
+                while (true)
+                {
+                    Action a;
+                    if (work.TryTake(out a, 20)) a();
+                    Application.DoEvents();
+                }
             });
             ui.IsBackground = true;
             ui.SetApartmentState(ApartmentState.STA);
@@ -208,6 +216,7 @@ namespace GatherPanda.Tests
                     c.Response.StatusCode = 500;
                     body = new byte[0];
                 }
+                c.Response.ContentLength64 = body.Length;
                 c.Response.OutputStream.Write(body, 0, body.Length);
                 c.Response.Close();
             }
