@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GatherPanda.comm;
+using Xunit;
+
+namespace GatherPanda.Tests
+{
+    public class ExportTests
+    {
+        [Fact]
+        public void ExportListsTablesAndFieldsMovesRowsAndRunsSql()
+        {
+            string target = Harness.NewDb();
+            Harness.Ui(() =>
+            {
+                Form1 f = Harness.NewForm();
+                string mine = AccHelper.cnstr;
+                f.SetText("localurl", target + ".missing");
+                f.Call("button26_Click");
+                Assert.Equal("Bad Luck!", Harness.Messages.Last());
+
+                f.SetText("localurl", target);
+                f.Call("button26_Click");
+                Assert.Equal("OK!", Harness.Messages.Last());
+                f.Call("button28_Click");
+                ListBox tables = f.Get<ListBox>("acctblist");
+                Assert.Equal(new[] { "ClassTb", "NewsData", "TaskTb" }, tables.Items.Cast<string>());
+                tables.SelectedIndex = 2;
+                f.Call("button27_Click");
+                Assert.Equal(new object[] { "tid", "title", "website" }, f.Get<ListBox>("accfslst").Items.Cast<object>().Take(3));
+
+                DataTable rows = new DataTable();
+                foreach (string c in new[] { "编号", "分类名称", "标题", "内容", "分类编号", "采集路径" }) rows.Columns.Add(c);
+                rows.Rows.Add("1", "news", "t'1", "body \"1\"", "1", "u");
+                rows.Rows.Add("2", "news", "t2", "body 2", "1", "u");
+                f.Call("setgv", rows);
+                tables.SelectedIndex = 1;
+                f.SetText("ntbtitle", "title");
+                f.SetText("ntbbody", "content");
+                f.SetText("ntbcid", "scid");
+                f.SetText("flcid", "5");
+                f.Call("button30_Click");
+                Assert.Equal("导出完毕!共转移了2条数据!", Harness.Messages.Last());
+                DAC other = new DAC(target);
+                Assert.Equal("5|t'1|body \"1\"", other.getOne("select scid || '|' || title || '|' || content from NewsData order by ID"));
+                Assert.Equal("0", new DAC(mine).getOne("select count(*) from NewsData"));
+
+                f.SetText("accsqlquery", "SELECT title FROM NewsData");
+                f.Call("button29_Click");
+                Assert.Equal(new object[] { "t'1", "t2" }, ((DataTable)f.Get<DataGridView>("dgvTb").DataSource).Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.StartsWith("查询到", f.Get<Control>("sqlrst").Text);
+                f.SetText("accsqlquery", "update NewsData set mycid=3");
+                f.Call("button29_Click");
+                Assert.Equal("影响2条记录!", f.Get<Control>("sqlrst").Text);
+                Assert.Equal("3,3", other.getOne("select group_concat(mycid) from NewsData"));
+                f.Hide();
+            });
+        }
+
+        [Fact]
+        public void AccHelperReportsSqlErrorsAndRollsBackAFailedTransaction()
+        {
+            Harness.Ui(() =>
+            {
+                Harness.UseNewDb();
+                Exception e = Assert.Throws<Exception>(() => AccHelper.ExecuteSql("insert into Nowhere values(1)", new MPara("").Val()));
+                Assert.Contains("Nowhere", e.Message);
+                Assert.Throws<Exception>(() => AccHelper.ExecuteSqlTran(new ArrayList { "insert into ClassTb(cname) values('a')", "insert into Nowhere values(1)" }));
+                Assert.Equal("0", new DAC().getOne("select count(*) from ClassTb"));
+                AccHelper.ExecuteSqlTran(new ArrayList { "insert into ClassTb(cname) values('a')", "x", "insert into ClassTb(cname) values('b')" });
+                Assert.Equal(3, AccHelper.GetMaxID("scid", "ClassTb"));
+                Assert.False(new DAC(AccHelper.cnstr + ".missing").ChkData());
+            });
+        }
+    }
+}
