@@ -56,6 +56,7 @@ namespace GatherPanda.Tests
                 Harness.Ui(() =>
                 {
                     Form1 f = Harness.NewForm();
+                    f.Get<TabControl>("tabControl1").SelectedIndex = 1;
                     f.SetText("lgz", "/a/\\d\\.htm");
                     f.SetText("cjgz0", server.Root + "/list_(*).htm");
                     f.SetText("cjgz1", "3");
@@ -117,6 +118,7 @@ namespace GatherPanda.Tests
             Harness.Ui(() =>
             {
                 Form1 f = Harness.NewForm();
+                f.Get<TabControl>("tabControl1").SelectedIndex = 1;
                 string folder = Path.Combine(Application.StartupPath, "savedata");
                 string[] before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
                 foreach (string l in new[] { "http://a.com/1.htm", "http://a.com/2.htm" })
