@@ -1139,6 +1139,8 @@ namespace GatherPanda
             }
             // "没匹配的内容" is compared with the body before the optional wrapping. A page whose body
             // rule found nothing therefore adds no row, even when wrapping is on.
+            // Pool threads of the batch run add rows at once, and a DataTable is not thread-safe.
+            lock (CommTable)
             if (title != null && body != null && strtx != "没匹配的内容")
             {
                 try

@@ -51,15 +51,13 @@ namespace GatherPanda.Tests
         {
             Harness.Ui(() =>
             {
-                Harness.UseNewDb();
+                Form1 f = Harness.NewForm(
+                    "insert into ClassTb(cname) values('news')",
+                    "insert into ClassTb(cname) values('sport')",
+                    "insert into NewsData(scid,title) values(1,'a')",
+                    "insert into NewsData(scid,title) values(2,'b')",
+                    "insert into NewsData(scid,title) values(2,'c')");
                 DAC dac = new DAC();
-                dac.runSql("insert into ClassTb(cname) values('news')");
-                dac.runSql("insert into ClassTb(cname) values('sport')");
-                dac.runSql("insert into NewsData(scid,title) values(1,'a')");
-                dac.runSql("insert into NewsData(scid,title) values(2,'b')");
-                dac.runSql("insert into NewsData(scid,title) values(2,'c')");
-                Form1 f = new Form1();
-                f.Show();
                 f.Get<TabControl>("tabControl1").SelectedIndex = 4;
                 ComboBox cbx4 = f.Get<ComboBox>("cbx4");
                 DataGridView kgv = f.Get<DataGridView>("kgv");

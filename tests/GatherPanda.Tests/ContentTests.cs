@@ -47,23 +47,23 @@ namespace GatherPanda.Tests
             {
                 string good = server.Add("/a.htm", Article, "gb2312");
                 string bad = server.Add("/b.htm", Article, "gb2312", failFirst: 100);
+                string late = server.Add("/c.htm", Article.Replace("一", "二"), "gb2312", failFirst: 2);
                 Harness.Ui(() =>
                 {
-                    Form1 f = Harness.NewForm();
-                    new DAC().runSql("insert into ClassTb(cname,cinfo) values('news','')");
+                    Form1 f = Harness.NewForm("insert into ClassTb(cname,cinfo) values('news','')");
                     f.Get<TabControl>("tabControl1").SelectedIndex = 2;
                     SetRules(f);
-                    foreach (string l in new[] { good, bad })
+                    foreach (string l in new[] { good, bad, late })
                     {
                         f.SetText("murl", l);
                         f.Call("button13_Click");
                     }
                     f.Call("button2_Click");
                     Harness.WaitFor(() => f.Get<Button>("button2").Enabled);
-                    Assert.Equal("数据提取完成!1", Harness.Messages.Last());
+                    Assert.Equal("数据提取完成!2", Harness.Messages.Last());
                     Assert.Equal(5, server.Hits["/b.htm"]);
                     DataGridView gv = f.Get<DataGridView>("dgvDather");
-                    Assert.Equal(new[] { "标题一" }, gv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value.ToString()).OrderBy(t => t));
+                    Assert.Equal(new[] { "标题一", "标题二" }, gv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value.ToString()).OrderBy(t => t));
 
                     f.SetText("mrp1", "\\d");
                     f.SetText("mrp2", "#");
@@ -73,7 +73,7 @@ namespace GatherPanda.Tests
                     f.Call("button3_Click");
                     Harness.WaitFor(() => Harness.Messages.Last() == "写入数据库操作完成!");
                     DataTable rows = new DAC().getDtb("select scid,title,content from NewsData order by title");
-                    Assert.Equal(1, rows.Rows.Count);
+                    Assert.Equal(2, rows.Rows.Count);
                     Assert.Equal("1", rows.Rows[0]["scid"].ToString());
                     Assert.Equal("标题一", rows.Rows[0]["title"]);
                     Assert.Equal("正文 \"#\" &amp; #", rows.Rows[0]["content"]);

@@ -136,10 +136,11 @@ namespace GatherPanda.Tests
             return AccHelper.cnstr;
         }
 
-        /// <summary>Form1 shown on a fresh database; call on the UI thread.</summary>
-        public static Form1 NewForm()
+        /// <summary>Form1 shown on a fresh database that the seed statements fill first; call on the UI thread.</summary>
+        public static Form1 NewForm(params string[] seed)
         {
             UseNewDb();
+            foreach (string sql in seed) new DAC().runSql(sql);
             Messages.Clear();
             Answer = DialogResult.OK;
             Form1 f = new Form1();

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -39,7 +40,7 @@ namespace GatherPanda.Tests
                     Assert.Equal("总共抓取了：3条链接!", Harness.Messages.Last());
 
                     f.Call("button18_Click");
-                    Assert.Equal("/Article/1.htm\r\nArticle/2.htm\r\nhttp://b.com/Article/3.htm\r\n", f.Get<Control>("rtb").Text.Replace("\n", "\r\n").Replace("\r\r", "\r"));
+                    Assert.Equal(new[] { "/Article/1.htm", "Article/2.htm", "http://b.com/Article/3.htm" }, f.Get<Control>("rtb").Text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
                     f.Hide();
                 });
             }

@@ -12,14 +12,10 @@ namespace GatherPanda.Tests
         {
             Harness.Ui(() =>
             {
-                Harness.UseNewDb();
-                DAC dac = new DAC();
-                dac.runSql("insert into TaskTb(title,website) values('t1','a.com')");
-                dac.runSql("insert into ClassTb(cname,cinfo) values('news','n')");
-                dac.runSql("insert into NewsData(scid,title,content,url) values(1,'x','y','z')");
-                Form1 f = new Form1();
-                f.Show();
-                Application.DoEvents();
+                Form1 f = Harness.NewForm(
+                    "insert into TaskTb(title,website) values('t1','a.com')",
+                    "insert into ClassTb(cname,cinfo) values('news','n')",
+                    "insert into NewsData(scid,title,content,url) values(1,'x','y','z')");
                 Assert.Equal("a.com", f.Get<ListView>("tasklvw").Items[0].SubItems[2].Text);
                 Assert.Equal(2, f.Get<ComboBox>("ddtask").Items.Count);
                 Assert.Equal(1, f.Get<DataGridView>("cgv").RowCount - (f.Get<DataGridView>("cgv").AllowUserToAddRows ? 1 : 0));
