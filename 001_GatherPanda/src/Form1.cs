@@ -1209,6 +1209,8 @@ namespace GatherPanda
                 if(bm2.Checked) encode = Encoding.GetEncoding("utf-8");
                 System.IO.StreamReader reader = new System.IO.StreamReader(stream, encode);
                 string TmpHtml = reader.ReadToEnd();
+                // Closing hands the connection back; two open responses would hold up every later request to the host.
+                response.Close();
                 return TmpHtml;
             }
             catch

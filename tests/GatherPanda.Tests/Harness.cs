@@ -34,8 +34,6 @@ namespace GatherPanda.Tests
 
         static Harness()
         {
-            // Mono keeps a connection for every response the program leaves open; allow more than two.
-            ServicePointManager.DefaultConnectionLimit = 50;
             Thread ui = new Thread(() =>
             {
                 closer.Interval = 50;
