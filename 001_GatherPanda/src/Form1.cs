@@ -175,14 +175,16 @@ namespace GatherPanda
             int n = GetPageLinkLisk(obj.Url, obj.Gz);
             if (n == -1)
             {
+                // Pool threads read and write the retry counts at once, so this is done under the lock.
+                lock (RetryUrl)
                 if (RetryUrl.ContainsKey(obj.Url.ToLower()))
                 {
                     // Retry counts are keyed by the lower-cased URL. The first failure stores 1,
                     // and each later failure adds one before fetching again. A URL stops being
                     // fetched on its seventh failure, when the stored count is 6, which is more
-                    // than 5. A URL given up this way is never added to overurlist.
-                    if (RetryUrl[obj.Url.ToLower()] > 5) return;
-                    RetryUrl[obj.Url.ToLower()]=RetryUrl[obj.Url.ToLower()] + 1;
+                    // than 5. A URL given up this way counts as finished, with no links.
+                    if (RetryUrl[obj.Url.ToLower()] > 5) n = 0;
+                    else RetryUrl[obj.Url.ToLower()]=RetryUrl[obj.Url.ToLower()] + 1;
                 }
                 else
                 {
@@ -190,7 +192,7 @@ namespace GatherPanda
                 }
                 // The retry runs on the same pool thread, recursively, rather than being queued
                 // again.
-                GetLinkProc(b);
+                if (n == -1) GetLinkProc(b);
             }
                 if (n >= 0)
                 {
@@ -614,7 +616,7 @@ namespace GatherPanda
 
             if (!string.IsNullOrEmpty(ht))
             {//成功后才保存
-                AddHtml(ht, false);
+                AddHtml(ht, false, Vcom.Lstr(tempU, 255));
                 RemoveLink(tempU);
             }
             else
@@ -759,7 +761,7 @@ namespace GatherPanda
             WebUrl = ux.Text;
             string h = GetPageHtml(ux.Text);
             otx.Text = "网页源码：\r\n" + h;
-            AddHtml(h, true);
+            AddHtml(h, true, ux.Text);
             testbtn2.Enabled = true;
         }
         #endregion
@@ -1101,7 +1103,7 @@ namespace GatherPanda
         /// 替换
         /// </summary>
         /// <param name="HtmlTxt"></param>
-        private void AddHtml(string HtmlTxt,bool test)
+        private void AddHtml(string HtmlTxt,bool test,string url)
         {
             if (string.IsNullOrEmpty(HtmlTxt)) return;
             if (string.IsNullOrEmpty(tit1.Text) ||
@@ -1157,7 +1159,7 @@ namespace GatherPanda
                     dr[2] = title;
                     dr[3] = body;
                     dr[4] = cid;
-                    dr[5] = WebUrl;
+                    dr[5] = url;
                     CommTable.Rows.Add(dr);
                 }
                 catch
@@ -1178,8 +1180,8 @@ namespace GatherPanda
             {
                 System.Net.WebClient MyWebClient = new System.Net.WebClient();
                 byte[] pageData = MyWebClient.DownloadData(ul);
-                // Once UTF-8 is chosen, the encode field is switched for every later page as well.
-                if (bm2.Checked) encode = Encoding.GetEncoding("utf-8");
+                // The encoding is read from the radio button at the time of each download.
+                encode = Encoding.GetEncoding(bm2.Checked ? "utf-8" : "gb2312");
                 string pageHtml = encode.GetString(pageData);
                 return pageHtml;
             }
@@ -1206,7 +1208,7 @@ namespace GatherPanda
                 System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.Stream stream = response.GetResponseStream();
                 // The encoding is read from the radio button at the time of each request.
-                if(bm2.Checked) encode = Encoding.GetEncoding("utf-8");
+                encode = Encoding.GetEncoding(bm2.Checked ? "utf-8" : "gb2312");
                 System.IO.StreamReader reader = new System.IO.StreamReader(stream, encode);
                 string TmpHtml = reader.ReadToEnd();
                 // Closing hands the connection back; two open responses would hold up every later request to the host.
@@ -1250,7 +1252,7 @@ namespace GatherPanda
                 
                 cmt = dgvDather.Rows[i].Cells[3].Value.ToString();
                 cmt = regr.Replace(cmt, "\r\n");
-                SaveDAta(cid, tit, cmt, WebUrl);
+                SaveDAta(cid, tit, cmt, dgvDather.Rows[i].Cells[5].Value.ToString());
                 pct++;
                 // For example, row 45 of 180 gives 25.
                 int pct2=100 * pct / tot;
@@ -2718,7 +2720,7 @@ namespace GatherPanda
                     //有关查询
                     this.dgvTb.DataSource = null;
                     this.dgvTb.DataSource = dac.getDtb(s);
-                    sqlrst.Text = "查询到" + dgvTb.Rows.Count + "条记录!";
+                    sqlrst.Text = "查询到" + ((DataTable)dgvTb.DataSource).Rows.Count + "条记录!";
                 }
                 else
                 {

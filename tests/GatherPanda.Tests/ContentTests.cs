@@ -20,11 +20,12 @@ namespace GatherPanda.Tests
         }
 
         [Fact]
-        public void TestExtractionShowsTitleAndBodyOfAUtf8PageWithNoCategory()
+        public void TestExtractionShowsTitleAndBodyOfAUtf8PageWithNoCategoryThenReadsGb2312Again()
         {
             using (PageServer server = new PageServer())
             {
                 string url = server.Add("/a.htm", Article);
+                string gb = server.Add("/b.htm", Article.Replace("一", "熊猫"), "gb2312");
                 Harness.Ui(() =>
                 {
                     Form1 f = Harness.NewForm();
@@ -35,6 +36,11 @@ namespace GatherPanda.Tests
                     Assert.Equal("标题 一", f.Get<Control>("rest").Text);
                     f.Call("testbtn2_Click");
                     Assert.Equal("测试结果：\r\n正文 \"1\" &amp; 2", f.Get<Control>("rest").Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
+
+                    f.Get<RadioButton>("bm1").Checked = true;
+                    f.SetText("ux", gb);
+                    f.Call("testbtn1_Click");
+                    Assert.Equal("标题 熊猫", f.Get<Control>("rest").Text);
                     f.Hide();
                 });
             }
@@ -63,7 +69,7 @@ namespace GatherPanda.Tests
                     Assert.Equal("数据提取完成!2", Harness.Messages.Last());
                     Assert.Equal(5, server.Hits["/b.htm"]);
                     DataGridView gv = f.Get<DataGridView>("dgvDather");
-                    Assert.Equal(new[] { "标题一", "标题二" }, gv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value.ToString()).OrderBy(t => t));
+                    Assert.Equal(new[] { "标题一 " + good, "标题二 " + late }, gv.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[2].Value + " " + r.Cells[5].Value).OrderBy(t => t));
 
                     f.SetText("mrp1", "\\d");
                     f.SetText("mrp2", "#");
@@ -72,11 +78,12 @@ namespace GatherPanda.Tests
 
                     f.Call("button3_Click");
                     Harness.WaitFor(() => Harness.Messages.Last() == "写入数据库操作完成!");
-                    DataTable rows = new DAC().getDtb("select scid,title,content from NewsData order by title");
+                    DataTable rows = new DAC().getDtb("select scid,title,content,url from NewsData order by title");
                     Assert.Equal(2, rows.Rows.Count);
                     Assert.Equal("1", rows.Rows[0]["scid"].ToString());
                     Assert.Equal("标题一", rows.Rows[0]["title"]);
                     Assert.Equal("正文 \"#\" &amp; #", rows.Rows[0]["content"]);
+                    Assert.Equal(new object[] { good, late }, rows.Rows.Cast<DataRow>().Select(r => r["url"]));
                     f.Hide();
                 });
             }

@@ -51,7 +51,7 @@ namespace GatherPanda.Tests
                 f.SetText("accsqlquery", "SELECT title FROM NewsData");
                 f.Call("button29_Click");
                 Assert.Equal(new object[] { "t'1", "t2" }, ((DataTable)f.Get<DataGridView>("dgvTb").DataSource).Rows.Cast<DataRow>().Select(r => r[0]));
-                Assert.StartsWith("查询到", f.Get<Control>("sqlrst").Text);
+                Assert.Equal("查询到2条记录!", f.Get<Control>("sqlrst").Text);
                 f.SetText("accsqlquery", "update NewsData set mycid=3");
                 f.Call("button29_Click");
                 Assert.Equal("影响2条记录!", f.Get<Control>("sqlrst").Text);

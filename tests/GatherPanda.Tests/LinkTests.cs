@@ -47,26 +47,28 @@ namespace GatherPanda.Tests
         }
 
         [Fact]
-        public void BatchCollectionFetchesEveryNumberedPageRetryingFailures()
+        public void BatchCollectionFetchesEveryNumberedPageRetryingFailuresAndEndsPastAPageThatNeverAnswers()
         {
             using (PageServer server = new PageServer())
             {
-                server.Add("/list_1.htm", "<a href=\"/a/1.htm\"></a><a href=\"/a/2.htm\"></a>");
+                server.Add("/list_1.htm", "<a href=\"/a/1.htm\"></a><a href=\"/a/2.htm\"></a>", failFirst: 2);
                 server.Add("/list_2.htm", "<a href=\"/a/2.htm\"></a><a href=\"/a/3.htm\"></a>", failFirst: 2);
-                server.Add("/list_3.htm", "<a href=\"/a/4.htm\"></a>");
+                server.Add("/list_3.htm", "<a href=\"/a/4.htm\"></a>", failFirst: 2);
                 Harness.Ui(() =>
                 {
                     Form1 f = Harness.NewForm();
                     f.Get<TabControl>("tabControl1").SelectedIndex = 1;
                     f.SetText("lgz", "/a/\\d\\.htm");
                     f.SetText("cjgz0", server.Root + "/list_(*).htm");
-                    f.SetText("cjgz1", "3");
+                    f.SetText("cjgz1", "4");
                     f.SetText("cjgz2", "1");
                     f.SetText("dmlist", server.Root);
                     f.Call("button19_Click");
                     Harness.WaitFor(() => f.Get<Button>("button19").Enabled);
                     Assert.Equal(new[] { "/a/1.htm", "/a/2.htm", "/a/3.htm", "/a/4.htm" }.Select(l => server.Root + l), Links(f).OrderBy(l => l));
                     Assert.Equal(3, server.Hits["/list_2.htm"]);
+                    Assert.Equal(7, server.Hits["/list_4.htm"]);
+                    Assert.False(f.Get<bool>("Acting"));
                     f.Hide();
                 });
             }
