@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using System.Data;
+using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using GatherPanda.comm;
@@ -10,6 +12,13 @@ namespace GatherPanda.Tests
 {
     public class ExportTests
     {
+        private static MPara Para(string value)
+        {
+            MPara m = new MPara("");
+            m.Add("@p", OleDbType.VarWChar, 50, value);
+            return m;
+        }
+
         [Fact]
         public void ExportListsTablesAndFieldsMovesRowsAndRunsSql()
         {
@@ -72,7 +81,32 @@ namespace GatherPanda.Tests
                 Assert.Equal("0", new DAC().getOne("select count(*) from ClassTb"));
                 AccHelper.ExecuteSqlTran(new ArrayList { "insert into ClassTb(cname) values('a')", "x", "insert into ClassTb(cname) values('b')" });
                 Assert.Equal(3, AccHelper.GetMaxID("scid", "ClassTb"));
+                Assert.Throws<Exception>(() => AccHelper.QueryTable("select * from Nowhere where a=?", Para("x").Val()));
+                Assert.Equal("y", AccHelper.QueryTable("select ?", Para("y").Val()).Rows[0][0]);
+                OrderedDictionary tran = new OrderedDictionary();
+                for (int i = 0; i < 9; i++) tran.Add("update ClassTb set cinfo=coalesce(cinfo,'') || ? where cname='a' and " + i + "=" + i, Para(i.ToString()).Val());
+                AccHelper.ExecuteSqlTran(tran);
+                Assert.Equal("012345678", new DAC().getOne("select cinfo from ClassTb where cname='a'"));
                 Assert.False(new DAC(AccHelper.cnstr + ".missing").ChkData());
+            });
+        }
+
+        [Fact]
+        public void RowValuesFormatByFilterAndTurnHtmlToText()
+        {
+            Harness.Ui(() =>
+            {
+                Harness.UseNewDb();
+                new DAC().runSql("insert into NewsData(scid,title,dat) values(3,'<b>a</b> &amp; b','2026-05-07 08:09:10')");
+                MDataRow row = new MDataRow(AccHelper.ExecuteReader("select * from NewsData"));
+                AccHelper.closeConnection();
+                Assert.Equal("2026-05-07", row.Val("dat", "yyyy-mm-dd"));
+                Assert.Equal("07.05", row.Val("dat", "dd.MM"));
+                Assert.Equal("3", row.VolStr("scid"));
+                Assert.Equal("a & b", row.Texth("title"));
+                Assert.Equal("3", row.Content("scid"));
+                Assert.Equal("2026-05-07", new MTB(new DAC().getDtb("select dat from NewsData")).Val(0, "dat", "yyyy-mm-dd"));
+                Assert.Equal(OleDbType.Date, AdoTool.ADO[7]);
             });
         }
     }

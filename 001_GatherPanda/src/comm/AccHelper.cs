@@ -174,8 +174,6 @@ namespace GatherPanda.comm
             openConnection();
             try
             {
-                // Parameters left on the shared command by an earlier failed call are not cleared
-                // here.
                 cmd.CommandType = CommandType.Text;
                 cmd.CommandText = SQLString;
                 int cmdresult = cmd.ExecuteNonQuery();
@@ -249,8 +247,7 @@ namespace GatherPanda.comm
             // Each "?" or "@x" placeholder takes values in the order they were added.
             OleDbParameter myParameter = new OleDbParameter("@content", OleDbType.VarChar);
             myParameter.Value = content;
-            // The parameter is added without clearing first and is not removed afterwards, so it
-            // remains on the shared command for the next call.
+            // The parameter is removed again afterwards, so it does not stay on the shared command.
             cmd.Parameters.Add(myParameter);
             try
             {
@@ -263,6 +260,7 @@ namespace GatherPanda.comm
             }
             finally
             {
+                cmd.Parameters.Clear();
                 closeConnection();
             }
         }
@@ -296,6 +294,7 @@ namespace GatherPanda.comm
             }
             finally
             {
+                cmd.Parameters.Clear();
                 closeConnection();
             }
         }
@@ -432,8 +431,6 @@ namespace GatherPanda.comm
             openConnection();
             try
             {
-                // The parameters are cleared only on success. After a failure they stay attached,
-                // and the next call would add more to the same command.
                 PrepareCommand(cmd, conn, null, SQLString, cmdParms);
                 int rows = cmd.ExecuteNonQuery();
                 cmd.Parameters.Clear();
@@ -441,18 +438,19 @@ namespace GatherPanda.comm
             }
             catch (OleDbException e)
             {
+                cmd.Parameters.Clear();
                 closeConnection();
                 throw new Exception(e.Message);
             }
         }
         #endregion
 
-        #region 执行多条sql语句，实现数据库事务。哈希表
+        #region 执行多条sql语句，实现数据库事务。有序字典
         /// <summary>
         /// 执行多条SQL语句，实现数据库事务。
         /// </summary>
-        /// <param name="SQLStringList"></param>
-        public static void ExecuteSqlTran(Hashtable SQLStringList)
+        /// <param name="SQLStringList">SQL语句及其参数，按加入的顺序执行</param>
+        public static void ExecuteSqlTran(System.Collections.Specialized.OrderedDictionary SQLStringList)
         {
             openConnection();
             OleDbTransaction tx = conn.BeginTransaction();
@@ -471,6 +469,7 @@ namespace GatherPanda.comm
             catch
             {
                 tx.Rollback();
+                cmd.Parameters.Clear();
                 closeConnection();
                 throw new Exception("执行错误!");
             }
@@ -504,6 +503,7 @@ namespace GatherPanda.comm
             }
             catch (OleDbException e)
             {
+                cmd.Parameters.Clear();
                 closeConnection();
                 throw new Exception(e.Message);
             }
@@ -526,6 +526,7 @@ namespace GatherPanda.comm
             }
             catch (OleDbException e)
             {
+                cmd.Parameters.Clear();
                 closeConnection();
                 throw new Exception(e.Message);
             }
@@ -557,6 +558,7 @@ namespace GatherPanda.comm
             }
             catch (OleDbException e)
             {
+                cmd.Parameters.Clear();
                 closeConnection();
                 throw new Exception(e.Message);
             }
@@ -582,6 +584,8 @@ namespace GatherPanda.comm
             }
             catch (OleDbException e)
             {
+                cmd.Parameters.Clear();
+                closeConnection();
                 throw new Exception(e.Message);
             }
         }

@@ -117,17 +117,22 @@ namespace GatherPanda.comm
         {
             object val = GetVal(fieldname);
             if (null == val) return string.Empty;
-            filter = filter.ToLower();
 
-            switch (filter)
+            switch (filter.ToLower())
             {
                 case "":
                     return val.ToString();
                 case "str":
                     return val.ToString();
+                case "cnt":
+                    return val.ToString();
+                case "enc":
+                    return System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(val.ToString(), "<[^>]*>", ""));
+                case "yyyy-mm-dd":
+                    return string.Format("{0:yyyy-MM-dd}", val);
             }
-            // Any other filter is used as a composite format specifier, so an invalid one throws
-            // FormatException. Filters are lowercased first, so "D" becomes "d".
+            // Any other filter is used as a composite format specifier in its own case, so an
+            // invalid one throws FormatException.
             return string.Format("{0:" + filter + "}", val);
         }
 
@@ -138,9 +143,7 @@ namespace GatherPanda.comm
         /// <returns></returns>
         public string VolStr(string fieldname)
         {
-            // "t" goes to the format path. Strings ignore format specifiers, while a DateTime
-            // value is formatted as a short time.
-            return Val(fieldname, "t").ToString();
+            return Val(fieldname, "").ToString();
         }
 
         /// <summary>
@@ -151,7 +154,7 @@ namespace GatherPanda.comm
         /// <returns></returns>
         public string VolStr(string fieldname,string dstr)
         {
-            string s = Val(fieldname, "t").ToString();
+            string s = Val(fieldname, "").ToString();
             if(string.IsNullOrEmpty(s)) return dstr;
             return s;
         }
@@ -172,8 +175,7 @@ namespace GatherPanda.comm
         /// <returns></returns>
         public string Texth(string fieldname)
         {
-            // "enc" and "cnt" are also passed straight to string.Format, so they only take effect
-            // when the value type understands them.
+            // "enc" drops the tags and decodes the entities.
             return Val(fieldname, "enc").ToString();
         }
         /// <summary>
@@ -231,9 +233,9 @@ namespace GatherPanda.comm
                 for (int j = 0; j < y; j++)
                 {
                     temp = tb.Columns[j].ColumnName.ToLower();
-                    // DBNull becomes "" through ToString. When names collide after lowercasing,
-                    // the first column wins.
-                    if(!rw.ContainsKey(temp)) rw.Add(temp, row[j].ToString());
+                    // Values keep their type, so date filters can format them. When names collide
+                    // after lowercasing, the first column wins.
+                    if(!rw.ContainsKey(temp)) rw.Add(temp, row[j]);
                 }
                 d.Add(rw);
             }
@@ -269,18 +271,15 @@ namespace GatherPanda.comm
         {
             object val = GetVal(idx,fieldname);
             if (null == val) return string.Empty;
-            filter = filter.ToLower();
 
-            switch (filter)
+            switch (filter.ToLower())
             {
                 case "":
                     return val.ToString();
                 case "d":
-                    // Values are stored as strings, so "D" and date patterns do not format them;
-                    // the text comes back unchanged. In "yyyy-mm-dd", "mm" means minutes.
                     return string.Format("{0:D}", val);
                 case "yyyy-mm-dd":
-                    return string.Format("{0:yyyy-mm-dd}", val);
+                    return string.Format("{0:yyyy-MM-dd}", val);
             }
             return string.Format("{0:" + filter + "}", val);
         }

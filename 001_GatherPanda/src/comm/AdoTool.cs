@@ -26,7 +26,7 @@ namespace GatherPanda.comm
             typeTemptList.Add(OleDbType.Currency);
 
             intTemptList.Add(7);
-            typeTemptList.Add(OleDbType.DBDate);
+            typeTemptList.Add(OleDbType.Date);
 
             intTemptList.Add(8);
             typeTemptList.Add(OleDbType.BSTR);
@@ -85,8 +85,8 @@ namespace GatherPanda.comm
             intTemptList.Add(203);
             typeTemptList.Add(OleDbType.VarWChar);
 
-            // Several codes share one OleDbType here: 14 and 131 both give Decimal, 7 and 133 both
-            // give DBDate, and 202 and 203 both give VarWChar.
+            // Several codes share one OleDbType here: 14 and 131 both give Decimal, and 202 and 203
+            // both give VarWChar.
             intTemptList.Add(131);
             typeTemptList.Add(OleDbType.Decimal);
 
