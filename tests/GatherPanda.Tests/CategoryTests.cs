@@ -67,7 +67,7 @@ namespace GatherPanda.Tests
                 Assert.Equal("3", f.Get<Label>("kgvcount").Text);
                 cbx4.SelectedIndex = 1;
                 Assert.Equal("sport", kgv.Rows[0].Cells[1].Value);
-                f.SetText("mycid", "x");
+                f.SetText("mycid", "7a");
                 f.Call("button11_Click");
                 Assert.Equal("请输入无符号数字", Harness.Messages.Last());
                 f.SetText("mycid", "7");

@@ -45,14 +45,12 @@ namespace GatherPanda.comm
         /// <returns></returns>
         public static bool IsTime(string s)
         {
-            // A null input throws on Length. Inputs under 10 characters are rejected before the
-            // patterns run.
-            if (s == "" || s.Length < 10) return false;
+            // A null input throws on Length. Inputs under 10 characters, and text that is no valid
+            // date, such as "2020-99-99", are rejected before the patterns run.
+            DateTime d;
+            if (s == "" || s.Length < 10 || !DateTime.TryParse(s, out d)) return false;
 
             bool blm = false;
-            // The first pattern has no anchors, so a date-time anywhere in the text matches. The
-            // second only requires that the text start with a date. Neither checks ranges, so
-            // "2020-99-99" passes.
             Regex p = new Regex(@"[0-9]{4}\-[0-9]{1,2}\-[0-9]{1,2} [0-9]{2}\:[0-9]{2}\:[0-9]{2}");
             if (p.IsMatch(s)) return true;
             p = new Regex("^\\d{4}-\\d{1,2}-\\d{1,2}");
@@ -68,9 +66,9 @@ namespace GatherPanda.comm
         /// <returns></returns>
         public static bool IsMoney(string strIn)
         {
-            // Anchored only at the start after the decimal alternative. "12.345" and "12..5"
-            // match, "12" matches, and ".5" does not.
-            return Regex.IsMatch(strIn, @"^((\d+$)|\d+\.+\d{1,2})");
+            // Digits with at most two decimals: "12" and "12.34" match, "12.345", "12..5" and ".5"
+            // do not.
+            return Regex.IsMatch(strIn, @"^(\d+|\d+\.\d{1,2})$");
         }
 
         /// <summary>
@@ -80,9 +78,8 @@ namespace GatherPanda.comm
         /// <returns></returns>
         public static bool IsChkid(string strIn)
         {
-            // Unanchored: any string containing a nonzero digit passes, so "a10b" and "01" both
-            // pass.
-            return Regex.IsMatch(strIn, @"[1-9]\d{0,9}");
+            // The whole text must be the number, so "a10b" and "01" fail.
+            return Regex.IsMatch(strIn, @"^[1-9]\d{0,9}$");
         }
 
         /// <summary>
@@ -122,7 +119,7 @@ namespace GatherPanda.comm
         public static string Lstr(string inputString, int len)
         {
             // ASCII encoding replaces every non-ASCII character with '?' (63), and those are
-            // counted as width 2. A literal '?' is counted as 2 as well.
+            // counted as width 2. A literal '?' is counted as 1.
             System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
             int tempLen = 0;
             string tempString = string.Empty;
@@ -131,7 +128,7 @@ namespace GatherPanda.comm
             // Plane.
             for (int i = 0; i < s.Length; i++)
             {
-                if ((int)s[i] == 63)
+                if ((int)s[i] == 63 && inputString[i] != '?')
                 {
                     tempLen += 2;
                 }
@@ -139,6 +136,11 @@ namespace GatherPanda.comm
                 {
                     tempLen += 1;
                 }
+
+                // The character that would push the width past len is left out. With len 3 and
+                // "ab中c", the result is "ab".
+                if (tempLen > len)
+                    break;
 
                 try
                 {
@@ -148,11 +150,6 @@ namespace GatherPanda.comm
                 {
                     break;
                 }
-
-                // The character that pushes the width past len is kept. With len 3 and "ab中c", the
-                // result is "ab中", width 4.
-                if (tempLen > len)
-                    break;
             }
 
             return tempString;
