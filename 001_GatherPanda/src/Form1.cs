@@ -245,10 +245,14 @@ namespace GatherPanda
                     }
                     strLink = m.Groups[i].Value;
                     // Duplicates are checked against the raw matched text, before the domain is
-                    // added, so the same relative link found on two pages is kept once.
-                    if (Allurlist.Contains(strLink)) continue;
-                    nn++;
-                    Allurlist.Add(strLink);
+                    // added, so the same relative link found on two pages is kept once. Pool
+                    // threads check and add at once, so this is done under the lock.
+                    lock (Allurlist)
+                    {
+                        if (Allurlist.Contains(strLink)) continue;
+                        nn++;
+                        Allurlist.Add(strLink);
+                    }
                     if (!string.IsNullOrEmpty(NowDomain))
                     {
                         strLink = WinUtil.GetFullLink(NowDomain, strLink);
@@ -1240,6 +1244,7 @@ namespace GatherPanda
             // The regex folds a line break, any run of whitespace, and a further line break into a
             // single line break. For example, "a\r\n  \r\nb" becomes "a\r\nb".
             Regex regr = new Regex("\r\n\\s*\r\n");
+            int fail = 0;
             for (int i = 0; i < n; i++)
             {
                 if (!Acting) break;
@@ -1252,7 +1257,7 @@ namespace GatherPanda
                 
                 cmt = dgvDather.Rows[i].Cells[3].Value.ToString();
                 cmt = regr.Replace(cmt, "\r\n");
-                SaveDAta(cid, tit, cmt, dgvDather.Rows[i].Cells[5].Value.ToString());
+                if (!SaveDAta(cid, tit, cmt, dgvDather.Rows[i].Cells[5].Value.ToString())) fail++;
                 pct++;
                 // For example, row 45 of 180 gives 25.
                 int pct2=100 * pct / tot;
@@ -1264,7 +1269,7 @@ namespace GatherPanda
             tot = 1;
             Acting = false;
             fbtn(1);
-            Vcom.MsgBox("写入数据库操作完成!");
+            Vcom.MsgBox(fail == 0 ? "写入数据库操作完成!" : "写入数据库操作完成!" + fail + "条写入失败!");
             #endregion
 
         }
@@ -1277,7 +1282,7 @@ namespace GatherPanda
         /// <param name="tit"></param>
         /// <param name="cmt"></param>
         /// <param name="ul"></param>
-        private void SaveDAta(string scid,string tit,string cmt,string ul)
+        private bool SaveDAta(string scid,string tit,string cmt,string ul)
         {
             // Title length is limited to 60 and URL length to 255, and content is cut by CutStr at
             // 50000. Apostrophes are stripped from the title only.
@@ -1307,9 +1312,11 @@ namespace GatherPanda
                     cmd.Parameters.Add("@url", OleDbType.VarWChar).Value = (object)ul ?? DBNull.Value;
                     cmd.ExecuteNonQuery();
                 }
+                return true;
             }
             catch
             {
+                return false;
             }
             finally
             {
@@ -1839,7 +1846,7 @@ namespace GatherPanda
                         // Links are written one per line in the system's default code page.
                         sblink.AppendLine(lvw.Items[i].SubItems[2].Text + "");
                     }
-                    FileStream fs = FileName.OpenWrite();
+                    FileStream fs = FileName.Create();
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, System.Text.Encoding.Default);
                     sw.WriteLine(sblink.ToString());
                     sw.Flush();

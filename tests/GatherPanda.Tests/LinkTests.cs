@@ -116,7 +116,7 @@ namespace GatherPanda.Tests
         }
 
         [Fact]
-        public void ListSavedToSavedataLoadsBackFromTheFile()
+        public void ListExportedOverALongerFileAndSavedToSavedataLoadsBack()
         {
             Harness.Ui(() =>
             {
@@ -129,6 +129,13 @@ namespace GatherPanda.Tests
                     f.SetText("murl", l);
                     f.Call("button13_Click");
                 }
+                string export = Path.GetTempFileName();
+                File.WriteAllText(export, new string('x', 500));
+                Harness.DialogPath = export;
+                f.Get<SaveFileDialog>("sf1").OverwritePrompt = false;
+                f.Call("button15_Click");
+                Assert.Equal(new[] { "http://a.com/2.htm", "http://a.com/1.htm" }, File.ReadAllLines(export).Where(l => l.Length > 0));
+                File.Delete(export);
                 f.Call("saveStripMenuItem1_Click");
                 Assert.Equal("数据保存完毕!", Harness.Messages.Last());
                 string saved = Directory.GetFiles(folder).Except(before).Single();
