@@ -13,6 +13,7 @@ namespace GatherPanda.Tests
             Assert.Equal("He said \"hi\" C:\\dir\r\nnext", OG.GetHtml("<title>", "</title>", Page));
             Assert.Equal("<html>\r\n<head><title>", OG.GetHtml("", "He said", Page));
             Assert.Equal("x</body></html>", OG.GetHtml("<body>", "", Page));
+            Assert.Equal("x \"2012\" y", OG.GetHtml("<p>", "", "<p>x \"2012\" y"));
         }
 
         [Fact]

@@ -55,13 +55,15 @@ namespace TelreDor.BLL
             {
                 return "MiraTo2012";
             }
-            return str.Replace("\r", "mirato2005").Replace("\n", "mirato2008").Replace("\"", "MiraTo").Replace("\\", "mirato2010");
+            // A quote gets a token of its own that no sentinel starts with, so a quote before "2012"
+            // in the HTML is not taken for the end sentinel.
+            return str.Replace("\r", "mirato2005").Replace("\n", "mirato2008").Replace("\"", "MiraTo2006").Replace("\\", "mirato2010");
         }
         private string deReplaceStr(string str)
         {
             // Restores escaped characters in the reverse mapping of replaceStr and removes the end
             // sentinel, so the caller gets the original text back.
-            return str.Replace("mirato2005", "\r").Replace("mirato2008", "\n").Replace("MiraTo", "\"").Replace("mirato2010", "\\").Replace("MiraTo2012","");
+            return str.Replace("mirato2005", "\r").Replace("mirato2008", "\n").Replace("MiraTo2006", "\"").Replace("mirato2010", "\\").Replace("MiraTo2012","");
         }
 
         private string returnRegexStr(string start, string end)
