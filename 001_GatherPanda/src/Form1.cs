@@ -1269,7 +1269,7 @@ namespace GatherPanda
             tot = 1;
             Acting = false;
             fbtn(1);
-            Vcom.MsgBox(fail == 0 ? "写入数据库操作完成!" : "写入数据库操作完成!" + fail + "条写入失败!");
+            Vcom.MsgBox("写入数据库操作完成!" + (fail == 0 ? "" : fail + "条写入失败!"));
             #endregion
 
         }

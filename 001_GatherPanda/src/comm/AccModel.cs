@@ -122,9 +122,8 @@ namespace GatherPanda.comm
             {
                 case "":
                     return val.ToString();
-                case "str":
-                    return val.ToString();
                 case "cnt":
+                case "str":
                     return val.ToString();
                 case "enc":
                     return System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(val.ToString(), "<[^>]*>", ""));
